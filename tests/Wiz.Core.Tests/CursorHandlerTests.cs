@@ -18,5 +18,24 @@ namespace Wiz.Core.Tests {
                 Cursor.lockState = before;
             }
         }
+
+        [Fact]
+        public void RestrictionFreezesEveryMode() {
+            CursorLockMode before = Cursor.lockState;
+            bool restricted = CursorHandler.RestrictCursorModification;
+            try {
+                Cursor.lockState = CursorLockMode.Locked;
+                CursorHandler.RestrictCursorModification = true;
+                CursorHandler.SetCursorDefault();
+                CursorHandler.SetCursorConfined();
+                Assert.Equal(CursorLockMode.Locked, Cursor.lockState);
+                Cursor.lockState = CursorLockMode.Confined;
+                CursorHandler.SetCursorLocked();
+                Assert.Equal(CursorLockMode.Confined, Cursor.lockState);
+            } finally {
+                CursorHandler.RestrictCursorModification = restricted;
+                Cursor.lockState = before;
+            }
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -25,6 +27,21 @@ namespace Wiz.Core.Tests {
             } finally {
                 Keybinds.SetNewCatalog(before);
             }
+        }
+
+        [Fact]
+        public void NullCatalogIsRefusedWithWarning() {
+            Keybinds.KeybindCatalog before = Keybinds.ActiveCatalog;
+            TextWriter error = Console.Error;
+            var captured = new StringWriter();
+            try {
+                Console.SetError(captured);
+                Keybinds.SetNewCatalog(null);
+            } finally {
+                Console.SetError(error);
+            }
+            Assert.Same(before, Keybinds.ActiveCatalog);
+            Assert.Contains("null catalog", captured.ToString());
         }
     }
 }
